@@ -367,7 +367,7 @@ namespace PelleVex
                             // gives ID "17".
                             ID = task.Definition.Actions.ToString();
 
-                            string[] aa = ID.Split(" ");
+                            string[] aa = ID.Split(' ');
 
                             ID = aa[aa.Length - 1];
                         }
@@ -551,7 +551,7 @@ namespace PelleVex
                                     // day numbers, separated by commas.
                                     string days = taskTrigger.Substring(taskTrigger.ToLower().IndexOf("day") + 3, taskTrigger.ToLower().IndexOf(" of") - 15).Trim();
 
-                                    string[] daysOfMonth = days.Split(",");
+                                    string[] daysOfMonth = days.Split(',');
 
 
                                     // Each token is compared exactly with "1" to "31" and with

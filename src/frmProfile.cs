@@ -11,6 +11,10 @@ using System.Drawing;
 using MailKit.Net.Smtp;
 using System.Data.Common;
 using System.Security.Cryptography;
+using System.Diagnostics;
+using System.Security.Authentication;
+using MailKit.Security;
+using MimeKit;
 
 namespace PelleVex
 {
@@ -719,6 +723,332 @@ namespace PelleVex
 					MessageBox.Show("CreateTaskForMonthlyRun " + ex.Message, "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Runs a PowerShell command, waits for it to end and returns what it printed.
+		/// </summary>
+		private string RunPoweshell(string command)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("powershell", "-NoProfile -Command \"" + command + "\"");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			psi.CreateNoWindow = true;
+
+			using (Process process = Process.Start(psi))
+			{
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// Fills the VM list with the names of the Hyper-V virtual machines.
+		/// </summary>
+		private void LoadVMs()
+		{
+			try
+			{
+				comboBox_VMName.Items.Clear();
+				foreach (string vm in RunPoweshell("Get-VM | Select-Object -ExpandProperty Name").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					comboBox_VMName.Items.Add(vm.Trim());
+				}
+			}
+			catch (Exception ex)
+			{
+				GlobalVariables.ShowAndWriteToLogErrorMsg("LoadVMs " + ex.Message);
+			}
+		}
+
+		private void button_Refresh_Click(object sender, EventArgs e)
+		{
+			LoadVMs();
+		}
+
+		/// <summary>
+		/// Makes the one-time plan exclusive and enables its date, time, description and task
+		/// credentials. Unchecking the other plans runs their handlers first, so the enables below
+		/// win.
+		/// </summary>
+		private void checkBox_OneTime_CheckedChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (checkBox_OneTime.Checked)
+				{
+					checkBox_Daily.Checked = false;
+					checkBox_Weekly.Checked = false;
+					checkBox_Monthly.Checked = false;
+				}
+
+				dateTimePicker1.Enabled = checkBox_OneTime.Checked;
+				dateTimePicker2.Enabled = checkBox_OneTime.Checked;
+				label_Descr.Enabled = checkBox_OneTime.Checked;
+				richTextBox_Descr.Enabled = checkBox_OneTime.Checked;
+				label_Username.Enabled = checkBox_OneTime.Checked;
+				label_Pass.Enabled = checkBox_OneTime.Checked;
+				textBox_Pass.Enabled = checkBox_OneTime.Checked;
+				textBox1_Username.Enabled = checkBox_OneTime.Checked;
+				checkBox_ShowSchedulePass.Enabled = checkBox_OneTime.Checked;
+
+				textBox_TaskNameStandard.Text = checkBox_OneTime.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " ONETIME " : "";
+			}
+			catch
+			{
+			}
+		}
+
+		/// <summary>
+		/// Makes the daily plan exclusive and enables its time, description and task credentials.
+		/// </summary>
+		private void checkBox_Daily_CheckedChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (checkBox_Daily.Checked)
+				{
+					checkBox_OneTime.Checked = false;
+					checkBox_Weekly.Checked = false;
+					checkBox_Monthly.Checked = false;
+				}
+
+				dateTimePicker2.Enabled = checkBox_Daily.Checked;
+				label_Descr.Enabled = checkBox_Daily.Checked;
+				richTextBox_Descr.Enabled = checkBox_Daily.Checked;
+				label_Username.Enabled = checkBox_Daily.Checked;
+				label_Pass.Enabled = checkBox_Daily.Checked;
+				textBox_Pass.Enabled = checkBox_Daily.Checked;
+				textBox1_Username.Enabled = checkBox_Daily.Checked;
+				checkBox_ShowSchedulePass.Enabled = checkBox_Daily.Checked;
+
+				textBox_TaskNameStandard.Text = checkBox_Daily.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " DAILY " : "";
+			}
+			catch
+			{
+			}
+		}
+
+		/// <summary>
+		/// Makes the weekly plan exclusive and enables the weekday boxes, the time, description and
+		/// task credentials.
+		/// </summary>
+		private void checkBox_Weekly_CheckedChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (checkBox_Weekly.Checked)
+				{
+					checkBox_OneTime.Checked = false;
+					checkBox_Daily.Checked = false;
+					checkBox_Monthly.Checked = false;
+				}
+
+				dateTimePicker2.Enabled = checkBox_Weekly.Checked;
+				checkBox_Sunday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Monday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Tuesday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Wednesday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Thursday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Friday.Enabled = checkBox_Weekly.Checked;
+				checkBox_Saturday.Enabled = checkBox_Weekly.Checked;
+				label_Upto.Enabled = checkBox_Weekly.Checked;
+				label_Descr.Enabled = checkBox_Weekly.Checked;
+				richTextBox_Descr.Enabled = checkBox_Weekly.Checked;
+				label_Username.Enabled = checkBox_Weekly.Checked;
+				label_Pass.Enabled = checkBox_Weekly.Checked;
+				textBox_Pass.Enabled = checkBox_Weekly.Checked;
+				textBox1_Username.Enabled = checkBox_Weekly.Checked;
+				checkBox_ShowSchedulePass.Enabled = checkBox_Weekly.Checked;
+
+				textBox_TaskNameStandard.Text = checkBox_Weekly.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " WEEKLY " : "";
+			}
+			catch
+			{
+			}
+		}
+
+		/// <summary>
+		/// The offsite box, its Browse button and the compression settings are usable only with
+		/// offsite ticked, the compression password only when compression is ticked too.
+		/// </summary>
+		private void checkBox_offsite_CheckedChanged(object sender, EventArgs e)
+		{
+			textBox_OffsiteBackupLocation.Enabled = checkBox_offsite.Checked;
+			button_OffsiteBackupLocation.Enabled = checkBox_offsite.Checked;
+			checkBox_Compressed.Enabled = checkBox_offsite.Checked;
+			comboBox_CompressLvl.Enabled = checkBox_offsite.Checked;
+			checkBox_ShowCompPass.Enabled = checkBox_offsite.Checked;
+			textBox_CompPass.Enabled = checkBox_offsite.Checked && checkBox_Compressed.Checked;
+		}
+
+		private void checkBox_Compressed_CheckedChanged(object sender, EventArgs e)
+		{
+			textBox_CompPass.Enabled = checkBox_offsite.Checked && checkBox_Compressed.Checked;
+		}
+
+		private void textBox_CompPass_TextChanged(object sender, EventArgs e)
+		{
+			if (!checkBox_ShowCompPass.Checked)
+			{
+				textBox_CompPass.PasswordChar = '*';
+			}
+		}
+
+		private void checkBox_ShowCompPass_CheckedChanged(object sender, EventArgs e)
+		{
+			textBox_CompPass.PasswordChar = checkBox_ShowCompPass.Checked ? '\0' : '*';
+		}
+
+		private void button_OffsiteBackupLocation_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				GlobalVariables.UpdateBackupTextBox = false;
+				GlobalVariables.UpdateOffSiteTextBox = true;
+				if (textBox_OffsiteBackupLocation.Text.StartsWith(@"\"))
+				{
+					GlobalVariables.choice = "offsite";
+					GlobalVariables.getValueForUNCPathOffsite = this.textBox_OffsiteBackupLocation.Text;
+				}
+				ShowTreeView();
+			}
+			catch (Exception f)
+			{
+				GlobalVariables.ShowAndWriteToLogErrorMsg("button_OffsiteBackupLocation_Click " + f.Message);
+			}
+		}
+
+		/// <summary>
+		/// Sends a test mail with the form's SMTP settings to every address of the To box
+		/// (comma-separated).
+		/// </summary>
+		private void button_TestEmail_Settings_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Cursor.Current = Cursors.WaitCursor;
+
+				MimeMessage message = new MimeMessage();
+				message.From.Add(MailboxAddress.Parse(textBox_EmailFrom.Text));
+				message.To.AddRange(InternetAddressList.Parse(textBox_EmailTo.Text));
+				message.Subject = "Pelberia HyperV Backup test email";
+				message.Body = new TextPart("plain") { Text = "This is a test email from Pelberia HyperV Backup, profile " + textBox_BackupName.Text + "." };
+
+				using (SmtpClient client = new SmtpClient())
+				{
+					if (Enum.TryParse(comboBox_SecurityProtocolType.Text, true, out SslProtocols sslProtocols))
+					{
+						client.SslProtocols = sslProtocols;
+					}
+					client.Connect(textBox_Host.Text, Convert.ToInt32(comboBox_Port.Text), checkBox_SSL.Checked ? SecureSocketOptions.Auto : SecureSocketOptions.None);
+					if (!string.IsNullOrEmpty(textBox_Username.Text))
+					{
+						client.Authenticate(textBox_Username.Text, textBox_Password.Text);
+					}
+					client.Send(message);
+					client.Disconnect(true);
+				}
+
+				Cursor.Current = Cursors.Default;
+				MessageBox.Show("Test email sent to " + textBox_EmailTo.Text, "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			catch (Exception ex)
+			{
+				Cursor.Current = Cursors.Default;
+				GlobalVariables.ShowAndWriteToLogErrorMsg("button_TestEmail_Settings_Click " + ex.Message);
+			}
+		}
+
+		private void label12_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label14_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label18_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label19_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label20_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label21_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label22_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void label23_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void textBox_Username_TextChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void textBox_Host_TextChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void textBox_EmailFrom_TextChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void textBox_EmailTo_TextChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void comboBox_Port_SelectedIndexChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void comboBox_SecurityProtocolType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void checkBox_SSL_CheckedChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void checkBox_25d_CheckedChanged(object sender, EventArgs e)
+		{
+
+		}
+
+		private void textBox_backupLocation_MouseHover(object sender, EventArgs e)
+		{
+
+		}
+
+		private void button_BackupLocation_MouseHover(object sender, EventArgs e)
+		{
+
 		}
 	}
 }

@@ -269,6 +269,7 @@ namespace PelleVex
                 if (!checkBox_OneTime.Checked && !checkBox_Daily.Checked && !checkBox_Weekly.Checked && !checkBox_Monthly.Checked)
                 {
                     MessageBox.Show("Fill all the information needed to edit this task", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
 
 
@@ -1247,6 +1248,7 @@ namespace PelleVex
                     if (!this.checkBox_1d.Checked && !this.checkBox_2d.Checked && !this.checkBox_3d.Checked && !this.checkBox_4d.Checked && !this.checkBox_5d.Checked && !this.checkBox_6d.Checked && !this.checkBox_7d.Checked && !this.checkBox_8d.Checked && !this.checkBox_9d.Checked && !this.checkBox_10d.Checked && !this.checkBox_11d.Checked && !this.checkBox_12d.Checked && !this.checkBox_13d.Checked && !this.checkBox_14d.Checked && !this.checkBox_15d.Checked && !this.checkBox_16d.Checked && !this.checkBox_17d.Checked && !this.checkBox_18d.Checked && !this.checkBox_19d.Checked && !this.checkBox_20d.Checked && !this.checkBox_21d.Checked && !this.checkBox_22d.Checked && !this.checkBox_23d.Checked && !this.checkBox_24d.Checked && !this.checkBox_25d.Checked && !this.checkBox_26d.Checked && !this.checkBox_27d.Checked && !this.checkBox_28d.Checked && !this.checkBox_29d.Checked && !this.checkBox_30d.Checked && !this.checkBox_31d.Checked && !this.checkBox_LastDay.Checked)
                     {
                         MessageBox.Show("Please choose at least one day", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
 
                     }
 

@@ -348,10 +348,11 @@ namespace PelleVex
                     + @"\PelleVex.exe", "backup weekly " + ID,
                     Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
 
-                    // The task name is built from the VM name and the profile name;
+                    // The task name is built from the company prefix, the VM name and the profile
+                    // name, in the shape frmEditSchedule parses back;
                     // TaskCreation.Create fails when that name is already registered, which the
                     // catch reports by looking for "exists" in the message.
-                    ts.RootFolder.RegisterTaskDefinition("PelleVex " + vmName +
+                    ts.RootFolder.RegisterTaskDefinition($"{GlobalVariables.companyName}HyperVBackup {vmName}" +
                         " WEEKLY " + name, td, TaskCreation.Create, username, password,
                         TaskLogonType.InteractiveTokenOrPassword);
 

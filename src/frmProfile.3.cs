@@ -102,7 +102,7 @@ namespace PelleVex
 
                     // The standard name reflects the VM name at the moment of checking. Choosing
                     // another VM later does not change it here.
-                    textBox_TaskNameStandard.Text = "PelleVex " + comboBox_VMName.Text + " MONTHLY ";
+                    textBox_TaskNameStandard.Text = GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " MONTHLY ";
                 }
 
                 

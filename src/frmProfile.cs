@@ -461,11 +461,12 @@ namespace PelleVex
 					// current culture; a date in an order the culture does not expect throws and
 					// lands in the catch below.
 					td.Triggers.Add(new TimeTrigger { StartBoundary = Convert.ToDateTime(date + " " + time) });
-					// The task name is built as "PelleVex", the VM name, the schedule kind and the
-					// given name, so the same name can be used for one-time, daily and monthly
-					// tasks of one VM without clashing. TaskCreation.Create does not replace an
+					// The task name is built as "{companyName}HyperVBackup", the VM name, the
+					// schedule kind and the given name, the shape frmEditSchedule parses back, so
+					// the same name can be used for one-time, daily and monthly tasks of one VM
+					// without clashing. TaskCreation.Create does not replace an
 					// existing task, so a repeated name fails registration.
-					ts.RootFolder.RegisterTaskDefinition("PelleVex "+ vmName + " " + "ONETIME " + name, td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
+					ts.RootFolder.RegisterTaskDefinition($"{GlobalVariables.companyName}HyperVBackup {vmName} ONETIME {name}", td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
 					MessageBox.Show("Task Created !", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}
@@ -509,7 +510,7 @@ namespace PelleVex
 					td.Actions.Add(new ExecAction(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\PelleVex.exe", "backup daily " + ID, Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
 
 					// Register the task in the root folder
-					ts.RootFolder.RegisterTaskDefinition("PelleVex " + vmName + " " + "DAILY " + name, td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
+					ts.RootFolder.RegisterTaskDefinition($"{GlobalVariables.companyName}HyperVBackup {vmName} DAILY {name}", td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
 					MessageBox.Show("Daily Task Created !", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}
@@ -683,9 +684,8 @@ namespace PelleVex
 						trigger.RunOnLastDayOfMonth = true;
 
 					}
-					// With no day ticked and no last-day option, a warning is shown, and the code
-					// then carries on to build the trigger and register the task with an empty day
-					// list.
+					// With no day ticked and no last-day option, a warning is shown and no task is
+					// registered.
 					if (checkBox_1d.Checked == false && checkBox_2d.Checked == false && checkBox_3d.Checked == false && checkBox_4d.Checked == false &&
 						checkBox_5d.Checked == false && checkBox_6d.Checked == false && checkBox_7d.Checked == false && checkBox_8d.Checked == false &&
 						checkBox_9d.Checked == false && checkBox_10d.Checked == false && checkBox_11d.Checked == false && checkBox_12d.Checked == false &&
@@ -696,6 +696,7 @@ namespace PelleVex
 						checkBox_29d.Checked == false && checkBox_30d.Checked == false && checkBox_31d.Checked == false && checkBox_LastDay.Checked == false)
 					{
 						MessageBox.Show("Please choose at least one day", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						return;
 					}
 					int[] selectedDaysArray = selectedDays.ToArray();
 					trigger.DaysOfMonth = selectedDaysArray;
@@ -708,7 +709,7 @@ namespace PelleVex
 					td.Actions.Add(new ExecAction(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\PelleVex.exe", "backup monthly " + ID, Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
 
 					// Register the task in the root folder
-					ts.RootFolder.RegisterTaskDefinition("PelleVex " + vmName + " " + "MONTHLY " + name, td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
+					ts.RootFolder.RegisterTaskDefinition($"{GlobalVariables.companyName}HyperVBackup {vmName} MONTHLY {name}", td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword);
 					MessageBox.Show("Monthly Task Created !", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}

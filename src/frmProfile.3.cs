@@ -443,8 +443,8 @@ namespace PelleVex
                         string[] PowerShellResult1 = array[i].Split(':');
                         // long.Parse accepts leading and trailing spaces by default, so a line
                         // such as "FileSize : 42949672960" parses after splitting on the colon.
-                        // vmSize keeps the value of the last matching line only.
-                        vmSize = long.Parse(PowerShellResult1[1]);
+                        // Each disk has its own line, and the VM size is their sum.
+                        vmSize += long.Parse(PowerShellResult1[1]);
 
                     }
                 }

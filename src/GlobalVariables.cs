@@ -32,6 +32,12 @@ namespace PelleVex
         public static string AppPath = Path.GetDirectoryName(typeof(GlobalVariables).Assembly.Location) + Path.DirectorySeparatorChar;
         public static bool RunningFromProgramData = true;
 
+        /// <summary>
+        /// The vendor's update and licence server; the environment variable PELLEVEX_UPDATE_SERVER
+        /// points it elsewhere.
+        /// </summary>
+        public static string UpdateServer = Environment.GetEnvironmentVariable("PELLEVEX_UPDATE_SERVER") ?? "https://updates.vendor.example";
+
         public static bool isElevated = new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
         public static bool agorasmeno = false;
 

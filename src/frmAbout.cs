@@ -77,7 +77,7 @@ namespace PelleVex
 
                 // Any network failure jumps to the outer catch and leaves the latest-version label
                 // with its designer text. The message below appears only for a blank answer.
-                Stream stream = Client.OpenRead("https://updates.vendor.example/PelleVex/versionApplication.txt");
+                Stream stream = Client.OpenRead(GlobalVariables.UpdateServer + "/PelleVex/versionApplication.txt");
 
                 StreamReader Render = new StreamReader(stream);
 
@@ -376,7 +376,7 @@ namespace PelleVex
 
                 WebClient webClient = new WebClient();
 
-                webClient.DownloadFile("https://updates.vendor.example/PelleVex/UpdatesLog.txt", RunPath + "UpdatesLog.txt");
+                webClient.DownloadFile(GlobalVariables.UpdateServer + "/PelleVex/UpdatesLog.txt", RunPath + "UpdatesLog.txt");
 
                 Application.DoEvents();
 

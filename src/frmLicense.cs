@@ -130,7 +130,7 @@ namespace PelleVex
                 license = GlobalVariables.Base64UrlEncode(license);
                 string mail = textBox_Email.Text;
                 client.DefaultRequestHeaders.Add("User-Agent", "PelberiaCSharpEfarmogi");
-                string url = "https://updates.vendor.example/CheckVersion3/Default.aspx?";
+                string url = GlobalVariables.UpdateServer + "/CheckVersion3/Default.aspx?";
                 string mac_addr = GlobalVariables.GetMACAddress();
                 url += "sNo=" + license
                     + "&payer_email=" + HttpUtility.UrlEncode(mail )

@@ -1,0 +1,1 @@
+Stand-in for the vendor licence server: this licence cannot be registered.

@@ -769,6 +769,20 @@ namespace PelleVex
 		}
 
 		/// <summary>
+		/// The description and the task's run-as account, used by the one-time, daily and weekly plans.
+		/// </summary>
+		private void EnableTaskDescriptionAndCredentials(bool enabled)
+		{
+			label_Descr.Enabled = enabled;
+			richTextBox_Descr.Enabled = enabled;
+			label_Username.Enabled = enabled;
+			label_Pass.Enabled = enabled;
+			textBox_Pass.Enabled = enabled;
+			textBox1_Username.Enabled = enabled;
+			checkBox_ShowSchedulePass.Enabled = enabled;
+		}
+
+		/// <summary>
 		/// Makes the one-time plan exclusive and enables its date, time, description and task
 		/// credentials. Unchecking the other plans runs their handlers first, so the enables below
 		/// win.
@@ -786,13 +800,7 @@ namespace PelleVex
 
 				dateTimePicker1.Enabled = checkBox_OneTime.Checked;
 				dateTimePicker2.Enabled = checkBox_OneTime.Checked;
-				label_Descr.Enabled = checkBox_OneTime.Checked;
-				richTextBox_Descr.Enabled = checkBox_OneTime.Checked;
-				label_Username.Enabled = checkBox_OneTime.Checked;
-				label_Pass.Enabled = checkBox_OneTime.Checked;
-				textBox_Pass.Enabled = checkBox_OneTime.Checked;
-				textBox1_Username.Enabled = checkBox_OneTime.Checked;
-				checkBox_ShowSchedulePass.Enabled = checkBox_OneTime.Checked;
+				EnableTaskDescriptionAndCredentials(checkBox_OneTime.Checked);
 
 				textBox_TaskNameStandard.Text = checkBox_OneTime.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " ONETIME " : "";
 			}
@@ -816,13 +824,7 @@ namespace PelleVex
 				}
 
 				dateTimePicker2.Enabled = checkBox_Daily.Checked;
-				label_Descr.Enabled = checkBox_Daily.Checked;
-				richTextBox_Descr.Enabled = checkBox_Daily.Checked;
-				label_Username.Enabled = checkBox_Daily.Checked;
-				label_Pass.Enabled = checkBox_Daily.Checked;
-				textBox_Pass.Enabled = checkBox_Daily.Checked;
-				textBox1_Username.Enabled = checkBox_Daily.Checked;
-				checkBox_ShowSchedulePass.Enabled = checkBox_Daily.Checked;
+				EnableTaskDescriptionAndCredentials(checkBox_Daily.Checked);
 
 				textBox_TaskNameStandard.Text = checkBox_Daily.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " DAILY " : "";
 			}
@@ -855,13 +857,7 @@ namespace PelleVex
 				checkBox_Friday.Enabled = checkBox_Weekly.Checked;
 				checkBox_Saturday.Enabled = checkBox_Weekly.Checked;
 				label_Upto.Enabled = checkBox_Weekly.Checked;
-				label_Descr.Enabled = checkBox_Weekly.Checked;
-				richTextBox_Descr.Enabled = checkBox_Weekly.Checked;
-				label_Username.Enabled = checkBox_Weekly.Checked;
-				label_Pass.Enabled = checkBox_Weekly.Checked;
-				textBox_Pass.Enabled = checkBox_Weekly.Checked;
-				textBox1_Username.Enabled = checkBox_Weekly.Checked;
-				checkBox_ShowSchedulePass.Enabled = checkBox_Weekly.Checked;
+				EnableTaskDescriptionAndCredentials(checkBox_Weekly.Checked);
 
 				textBox_TaskNameStandard.Text = checkBox_Weekly.Checked ? GlobalVariables.companyName + "HyperVBackup " + comboBox_VMName.Text + " WEEKLY " : "";
 			}

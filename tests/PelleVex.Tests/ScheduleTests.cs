@@ -62,6 +62,25 @@ namespace PelleVex.Tests
         }
 
         [Fact]
+        public void PlansAreExclusiveAndEnableOnlyTheirOwnControls()
+        {
+            Get<CheckBox>(profile, "checkBox_OneTime").Checked = true;
+            Assert.True(Get<DateTimePicker>(profile, "dateTimePicker1").Enabled);
+            Assert.True(Get<TextBox>(profile, "textBox_Pass").Enabled);
+
+            Get<CheckBox>(profile, "checkBox_Weekly").Checked = true;
+            Assert.False(Get<CheckBox>(profile, "checkBox_OneTime").Checked);
+            Assert.False(Get<DateTimePicker>(profile, "dateTimePicker1").Enabled);
+            Assert.True(Get<CheckBox>(profile, "checkBox_Monday").Enabled);
+            Assert.True(Get<TextBox>(profile, "textBox_Pass").Enabled);
+            Assert.Equal("PelberiaHyperVBackup DevVM WEEKLY ", Get<TextBox>(profile, "textBox_TaskNameStandard").Text);
+
+            Get<CheckBox>(profile, "checkBox_Weekly").Checked = false;
+            Assert.False(Get<CheckBox>(profile, "checkBox_Monday").Enabled);
+            Assert.False(Get<TextBox>(profile, "textBox_Pass").Enabled);
+        }
+
+        [Fact]
         public void WeeklyAndMonthlyDayRulesAndTakenNames()
         {
             Assert.Equal(new[] { "Please choose up to 2 days" }, Create("checkBox_Weekly", "checkBox_Monday", "checkBox_Tuesday", "checkBox_Friday"));

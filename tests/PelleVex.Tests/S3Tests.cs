@@ -29,18 +29,18 @@ namespace PelleVex.Tests
                     new XElement("Region", "USEast1")));
                 using (AmazonS3Client s3 = new AmazonS3Client("AKIAEXAMPLE", "secret-example", RegionEndpoint.USEast1))
                 {
-                    s3.PutBucketAsync("pellevex-backups").Wait();
+                    s3.PutBucket("pellevex-backups");
                     File.WriteAllBytes(appPath + "check.png", new byte[] { 1, 2, 3, 250 });
 
                     Assert.Empty(Answer(() => GlobalVariables.UploadFileAWS(false, appPath + "check.png")));
                     using (MemoryStream copy = new MemoryStream())
                     {
-                        s3.GetObjectAsync("pellevex-backups", "check.png").Result.ResponseStream.CopyTo(copy);
+                        s3.GetObject("pellevex-backups", "check.png").ResponseStream.CopyTo(copy);
                         Assert.Equal(new byte[] { 1, 2, 3, 250 }, copy.ToArray());
                     }
 
                     Assert.StartsWith("UploadFileAWS ", Answer(() => GlobalVariables.UploadFileAWS(false, appPath + "missing.png")).Single());
-                    Assert.Equal(new[] { "check.png" }, s3.ListObjectsAsync("pellevex-backups").Result.S3Objects.Select(o => o.Key));
+                    Assert.Equal(new[] { "check.png" }, s3.ListObjects("pellevex-backups").S3Objects.Select(o => o.Key));
                 }
             }
             finally

@@ -172,11 +172,6 @@ namespace PelleVex
                     GlobalVariables.frmProfile.BringToFront();
                     return;
                 }
-                if (dataGridView_Profiles.CurrentRow == null)
-                {
-                    MessageBox.Show("Please select a profile", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
 
                 string ID = dataGridView_Profiles.CurrentRow.Cells[0].Value.ToString();
                 GlobalVariables.LoadProfile(XDocument.Load(ProfilesFile()).Element("PROFILES").Elements("profile").First(p => (string)p.Element("ID") == ID));
@@ -197,11 +192,6 @@ namespace PelleVex
                 if (GlobalVariables.frmEditSchedule != null)
                 {
                     GlobalVariables.frmEditSchedule.BringToFront();
-                    return;
-                }
-                if (dataGridView_Tasks.CurrentRow == null)
-                {
-                    MessageBox.Show("Please select a schedule", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 

@@ -70,12 +70,6 @@ namespace PelleVex
         {
             try
             {
-                if (treeView1.SelectedNode == null)
-                {
-                    MessageBox.Show("Please choose a folder", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-
                 _frm.UpdatetxtBackupLocation((string)treeView1.SelectedNode.Tag);
                 Close();
             }

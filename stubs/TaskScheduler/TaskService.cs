@@ -152,7 +152,7 @@ namespace Microsoft.Win32.TaskScheduler
     {
         public short DaysInterval { get; set; } = 1;
 
-        public override string ToString() => At() + (DaysInterval == 1 ? "every day" : "every " + DaysInterval + " days");
+        public override string ToString() => At() + "every day";
     }
 
     public sealed class WeeklyTrigger : Trigger

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Management;
 using System.Net.Http;
 using System.Reflection;
@@ -269,6 +270,20 @@ namespace PelleVex
                 if (!checkBox_OneTime.Checked && !checkBox_Daily.Checked && !checkBox_Weekly.Checked && !checkBox_Monthly.Checked)
                 {
                     MessageBox.Show("Fill all the information needed to edit this task", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                // The weekly and monthly day rules are checked here, before the old task is
+                // deleted below, so a refused choice of days leaves that task in place.
+                int weekDays = new[] { checkBox_Monday, checkBox_Tuesday, checkBox_Wednesday, checkBox_Thursday, checkBox_Friday, checkBox_Saturday, checkBox_Sunday }.Count(day => day.Checked);
+                if (checkBox_Weekly.Checked && (weekDays == 0 || weekDays > 2))
+                {
+                    MessageBox.Show("Please choose up to 2 days", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                if (checkBox_Monthly.Checked && !new[] { checkBox_1d, checkBox_2d, checkBox_3d, checkBox_4d, checkBox_5d, checkBox_6d, checkBox_7d, checkBox_8d, checkBox_9d, checkBox_10d, checkBox_11d, checkBox_12d, checkBox_13d, checkBox_14d, checkBox_15d, checkBox_16d, checkBox_17d, checkBox_18d, checkBox_19d, checkBox_20d, checkBox_21d, checkBox_22d, checkBox_23d, checkBox_24d, checkBox_25d, checkBox_26d, checkBox_27d, checkBox_28d, checkBox_29d, checkBox_30d, checkBox_31d, checkBox_LastDay }.Any(day => day.Checked))
+                {
+                    MessageBox.Show("Please choose at least one day", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -549,10 +564,10 @@ namespace PelleVex
 
 
                                     // The slice between "day" and " of" is expected to hold the
-                                    // day numbers, separated by commas.
-                                    string days = taskTrigger.Substring(taskTrigger.ToLower().IndexOf("day") + 3, taskTrigger.ToLower().IndexOf(" of") - 15).Trim();
+                                    // day numbers, separated by commas with or without spaces.
+                                    string days = taskTrigger.Substring(taskTrigger.ToLower().IndexOf("day") + 3, taskTrigger.ToLower().IndexOf(" of") - taskTrigger.ToLower().IndexOf("day") - 3).Trim();
 
-                                    string[] daysOfMonth = days.Split(',');
+                                    string[] daysOfMonth = days.Replace(" ", "").Split(',');
 
 
                                     // Each token is compared exactly with "1" to "31" and with

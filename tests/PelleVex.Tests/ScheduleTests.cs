@@ -94,9 +94,9 @@ namespace PelleVex.Tests
         }
 
         [Theory]
-        [InlineData("checkBox_Weekly", "WEEKLY", new[] { "checkBox_Monday", "checkBox_Thursday" }, "checkBox_Tuesday", "At 14:30 every Tuesday of every week")]
-        [InlineData("checkBox_Monthly", "MONTHLY", new[] { "checkBox_1d", "checkBox_15d", "checkBox_LastDay" }, "checkBox_20d", "At 14:30 on day 20 of every month")]
-        public void EditScheduleShowsTheTaskAndReplacesItUnderTheSameName(string plan, string keyword, string[] days, string newDay, string newTrigger)
+        [InlineData("checkBox_Weekly", "WEEKLY", new[] { "checkBox_Monday", "checkBox_Thursday" }, "checkBox_Tuesday", "At 14:30 every Tuesday of every week", "Please choose up to 2 days")]
+        [InlineData("checkBox_Monthly", "MONTHLY", new[] { "checkBox_1d", "checkBox_15d", "checkBox_LastDay" }, "checkBox_20d", "At 14:30 on day 20 of every month", "Please choose at least one day")]
+        public void EditScheduleShowsTheTaskAndReplacesItUnderTheSameName(string plan, string keyword, string[] days, string newDay, string newTrigger, string noDayWarning)
         {
             Create(plan, days);
             string name = "PelberiaHyperVBackup DevVM " + keyword + " " + taskName;
@@ -117,6 +117,10 @@ namespace PelleVex.Tests
             Assert.StartsWith("Changes saved successfully !", texts[1]);
             Assert.Equal(newTrigger, Registered(name).Definition.Triggers.ToString());
             Assert.EndsWith(" 1", Registered(name).Definition.Actions.ToString());
+
+            Get<CheckBox>(edit, newDay).Checked = false;
+            Assert.Equal(new[] { noDayWarning }, Answer(() => Click(edit, "button_Save")));
+            Assert.Equal(newTrigger, Registered(name).Definition.Triggers.ToString());
 
             Get<CheckBox>(edit, plan).Checked = false;
             Assert.Equal(new[] { "Fill all the information needed to edit this task" }, Answer(() => Click(edit, "button_Save")));

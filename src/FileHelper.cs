@@ -14,6 +14,7 @@ namespace PelleVex
         {
             if (File.Exists(fileName))
             {
+                fileName = Path.GetFullPath(fileName);
                 var incNumber = 1;
                 var backups = Directory.GetFiles(Path.GetDirectoryName(fileName), Path.GetFileName(fileName) + ".*").ToList().Where(d => !d.Equals(fileName)).OrderBy(d => d);
                 var lastBackup = backups.LastOrDefault();

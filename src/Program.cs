@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace PelleVex
@@ -17,7 +16,7 @@ namespace PelleVex
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                FileHelper.MakeBackup(Path.GetFullPath(GlobalVariables.RunningFromProgramData ? GlobalVariables.AppPath + "Profiles.xml" : "Profiles.xml"), 5);
+                FileHelper.MakeBackup(GlobalVariables.RunningFromProgramData ? GlobalVariables.AppPath + "Profiles.xml" : "Profiles.xml", 5);
 
                 Application.Run(new frmMain());
             }

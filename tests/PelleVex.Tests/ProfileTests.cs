@@ -72,6 +72,18 @@ namespace PelleVex.Tests
 
             FileHelper.MakeBackup(appPath + "Missing.xml", 3);
             Assert.Empty(Directory.GetFiles(appPath, "Missing.xml*"));
+
+            string workingDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = appPath;
+            try
+            {
+                FileHelper.MakeBackup("Profiles.xml", 3);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingDirectory;
+            }
+            Assert.Equal(new[] { "03", "04", "05" }.Select(n => file + "." + today + n), copies());
         }
 
         [Fact]

@@ -406,6 +406,13 @@ namespace PelleVex
                     return;
                 }
 
+                if (string.IsNullOrEmpty(textBox_backupLocation.Text))
+                {
+                    MessageBox.Show("You need a Backup Location in order to save this profile",
+                                           "Profile Settings", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 // The Amazon S3 fields are required only when upload is ticked; with it cleared
                 // they are still saved below, even if empty.
                 if (checkBox_AWS.Checked)

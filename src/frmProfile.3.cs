@@ -333,10 +333,8 @@ namespace PelleVex
                 TextBox textBox = (TextBox)sender;
                 int VisibleTime = 1500; //in milliseconds
 
-                // A new tooltip is created every time the box gains focus. It shows at the box's
-                // top-left corner.
-                ToolTip tt = new ToolTip();
-                tt.Show("Separate Emails by Comma", textBox, 0, 0, VisibleTime);
+                // The form's tooltip shows at the box's top-left corner each time the box gains focus.
+                toolTip1.Show("Separate Emails by Comma", textBox, 0, 0, VisibleTime);
             }
             catch
             {
@@ -620,7 +618,9 @@ namespace PelleVex
                 const MessageBoxButtons buttons = MessageBoxButtons.YesNo;
                 var dialogResult = MessageBox.Show(message, title, buttons, MessageBoxIcon.Question);
                
-                if (dialogResult == DialogResult.No) return;
+                // While the worker still runs the other command, the click is ignored, as
+                // RunWorkerAsync would throw and leave the flag set.
+                if (dialogResult == DialogResult.No || backgroundWorker1.IsBusy) return;
                 else
                 {
                     // The flag must be set before RunWorkerAsync so that DoWork picks the "Before"
@@ -663,7 +663,7 @@ namespace PelleVex
                 const MessageBoxButtons buttons = MessageBoxButtons.YesNo;
                 var dialogResult = MessageBox.Show(message, title, buttons, MessageBoxIcon.Question);
                 
-                if (dialogResult == DialogResult.No) return;
+                if (dialogResult == DialogResult.No || backgroundWorker1.IsBusy) return;
                 else
                 {
                     // The flag must be set before RunWorkerAsync so that DoWork picks the "After"

@@ -98,15 +98,22 @@ namespace PelleVex.Tests
         public void ExecuteBeforeRunsTheCommandAndShowsItsExitCode()
         {
             string file = GlobalVariables.AppPath + "before.txt";
-            Get<TextBox>(profile, "textBox_ExecuteBefore").Text = "echo ran > " + file + "; exit 3";
+            Get<TextBox>(profile, "textBox_ExecuteBefore").Text = "sleep 1; echo ran > " + file + "; exit 3";
+            Get<TextBox>(profile, "textBox_ExecuteAfter").Text = "exit 4";
             LinkLabel link = Get<LinkLabel>(profile, "linkLabel_ExecuteBefore");
+            Action clickAfter = () => Raise(Get<LinkLabel>(profile, "linkLabel_ExecuteAFter"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
-            var texts = Answer(() => Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null)), expected: 2);
-            Assert.Equal("Are you sure ?", texts[0]);
-            Assert.Contains("Exit code: 3", texts[1]);
+            // Execute After, clicked while Before still runs, is ignored.
+            var texts = Answer(() => { Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null)); clickAfter(); }, expected: 3);
+            Assert.Equal(new[] { "Are you sure ?", "Are you sure ?" }, texts.Take(2));
+            Assert.Contains("Exit code: 3", texts[2]);
             Assert.Equal("ran", File.ReadAllText(file).Trim());
 
-            Assert.Equal(new[] { "Nothing to execute" }, Answer(() => Raise(Get<LinkLabel>(profile, "linkLabel_ExecuteAFter"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null))));
+            while (Get<System.ComponentModel.BackgroundWorker>(profile, "backgroundWorker1").IsBusy) Application.DoEvents();
+            Assert.Contains("Exit code: 4", Answer(clickAfter, expected: 2)[1]);
+
+            Get<TextBox>(profile, "textBox_ExecuteAfter").Text = "";
+            Assert.Equal(new[] { "Nothing to execute" }, Answer(clickAfter));
         }
     }
 }

@@ -73,11 +73,11 @@ namespace PelleVex
 
                 label_Version.Text = "Current Version : " + currentVersion;
 
-                WebClient Client = new WebClient();
+                using WebClient Client = new WebClient();
 
                 // Any network failure jumps to the outer catch and leaves the latest-version label
                 // with its designer text. The message below appears only for a blank answer.
-                Stream stream = Client.OpenRead(GlobalVariables.UpdateServer + "/PelleVex/versionApplication.txt");
+                using Stream stream = Client.OpenRead(GlobalVariables.UpdateServer + "/PelleVex/versionApplication.txt");
 
                 StreamReader Render = new StreamReader(stream);
 
@@ -226,7 +226,7 @@ namespace PelleVex
             try
             {
                 Rectangle r = new Rectangle(0, 0, this.Width, this.Height);
-                Brush b = new LinearGradientBrush(r, Color.Red, Color.Black, 45F);
+                using Brush b = new LinearGradientBrush(r, Color.Red, Color.Black, 45F);
                 Graphics g = e.Graphics;
                 g.FillRectangle(b, r);
             }
@@ -241,7 +241,7 @@ namespace PelleVex
             {
                 Graphics g = e.Graphics;
                 Rectangle r = new Rectangle(0, 0, this.Width, this.Height);
-                Brush b = new LinearGradientBrush(r, System.Drawing.Color.FromArgb(0, 0, 0), System.Drawing.Color.FromArgb(57, 128, 227), 65F);
+                using Brush b = new LinearGradientBrush(r, System.Drawing.Color.FromArgb(0, 0, 0), System.Drawing.Color.FromArgb(57, 128, 227), 65F);
                 g.FillRectangle(b, r);
             }
             catch
@@ -269,7 +269,8 @@ namespace PelleVex
                 int b = Rect1.Left - this.Left;
                 Bitmap bmp1 = new Bitmap(this.Width, this.Height);
                 this.DrawToBitmap(bmp1, new Rectangle(0, 0, this.Width, this.Height));
-                Bitmap QQ = new Bitmap(bmp1);
+                using Bitmap QQ = new Bitmap(bmp1);
+                bmp1.Dispose();
                 bmp1 = QQ.Clone(new Rectangle(C.Location.X + b, C.Location.Y + a, C.Width, C.Height), QQ.PixelFormat);
                 C.BackgroundImage = bmp1;
                 C.Visible = true;
@@ -374,7 +375,7 @@ namespace PelleVex
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                WebClient webClient = new WebClient();
+                using WebClient webClient = new WebClient();
 
                 webClient.DownloadFile(GlobalVariables.UpdateServer + "/PelleVex/UpdatesLog.txt", RunPath + "UpdatesLog.txt");
 

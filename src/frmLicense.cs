@@ -243,7 +243,7 @@ namespace PelleVex
             try
             {
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-                Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.Red, Color.Black, 45.0F);
+                using Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.Red, Color.Black, 45.0F);
                 Graphics g = e.Graphics;
                 g.FillRectangle(brush, rect);
             }
@@ -256,7 +256,7 @@ namespace PelleVex
             {
                 Graphics g = e.Graphics;
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-                Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(0, 0, 0), Color.FromArgb(57, 128, 227), 65.0F);
+                using Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(0, 0, 0), Color.FromArgb(57, 128, 227), 65.0F);
                 g.FillRectangle(brush, rect);
             }
             catch { }
@@ -276,7 +276,8 @@ namespace PelleVex
 
                 Bitmap img = new Bitmap(this.Width, this.Height);
                 this.DrawToBitmap(img, new Rectangle(0, 0, this.Width, this.Height));
-                Bitmap bmp = new Bitmap(img);
+                using Bitmap bmp = new Bitmap(img);
+                img.Dispose();
                 img = bmp.Clone(new Rectangle(C.Location.X + deltaX, C.Location.Y + titleHeight, C.Width, C.Height), bmp.PixelFormat);
 
                 C.BackgroundImage = img;

@@ -98,13 +98,13 @@ namespace PelleVex
 
                     vmName = vmName.Replace($"{ GlobalVariables.companyName}HyperVBackup", string.Empty).Trim();
 
-                    // 7 is the length of "MONTHLY", so the standard part runs up to and including
-                    // the keyword, without the space that follows it.
-                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + 7);
+                    // The standard part runs up to and including the keyword, without the space
+                    // that follows it.
+                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     this.textBox_TaskName.Text = task_Name;
 
-                    standardName = name.Substring(0, name.IndexOf(keyword) + 7);
+                    standardName = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     // Checking the box fires checkBox_Monthly_CheckedChanged. That handler enables
                     // the monthly controls and rebuilds textBox_TaskNameStandard from vmName, so
@@ -124,12 +124,11 @@ namespace PelleVex
                     vmName = vmName.Replace($"{ GlobalVariables.companyName}HyperVBackup", string.Empty).Trim();
 
 
-                    // 6 is the length of "WEEKLY".
-                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + 6);
+                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     this.textBox_TaskName.Text = task_Name;
 
-                    standardName = name.Substring(0, name.IndexOf(keyword) + 6);
+                    standardName = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
                     // This fires the weekly handler, which reads vmName, so vmName is set first.
                     this.checkBox_Weekly.Checked = true;
                 }
@@ -145,12 +144,11 @@ namespace PelleVex
 
                     vmName = vmName.Replace($"{ GlobalVariables.companyName}HyperVBackup", string.Empty).Trim();
 
-                    // 5 is the length of "DAILY".
-                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + 5);
+                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     this.textBox_TaskName.Text = task_Name;
 
-                    standardName = name.Substring(0, name.IndexOf(keyword) + 5);
+                    standardName = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     // This fires the daily handler, which reads vmName, so vmName is set first.
                     this.checkBox_Daily.Checked = true;
@@ -169,12 +167,11 @@ namespace PelleVex
 
                     vmName = vmName.Replace($"{ GlobalVariables.companyName}HyperVBackup", string.Empty).Trim();
 
-                    // 7 is the length of "ONETIME".
-                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + 7);
+                    this.textBox_TaskNameStandard.Text = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     this.textBox_TaskName.Text = task_Name;
 
-                    standardName = name.Substring(0, name.IndexOf(keyword) + 7);
+                    standardName = name.Substring(0, name.IndexOf(keyword) + keyword.Length);
 
                     // This fires the one-time handler, which reads vmName, so vmName is set first.
                     this.checkBox_OneTime.Checked = true;
@@ -383,9 +380,9 @@ namespace PelleVex
                             // gives ID "17".
                             ID = task.Definition.Actions.ToString();
 
-                            string[] aa = ID.Split(' ');
+                            string[] actionWords = ID.Split(' ');
 
-                            ID = aa[aa.Length - 1];
+                            ID = actionWords[actionWords.Length - 1];
                         }
 
                     }
@@ -463,7 +460,7 @@ namespace PelleVex
                         if (task.Name.ToLower().Contains(GlobalVariables.companyName.ToLower()))
                         {
 
-                            if (task.Name.ToString().Trim() == taskName)
+                            if (task.Name.Trim() == taskName)
                             {
 
                                 string taskTrigger = task.Definition.Triggers.ToString();
@@ -504,9 +501,7 @@ namespace PelleVex
                                     // text.
                                     foreach (var dayName in System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DayNames)
                                     {
-                                        byte[] nameBytes = System.Text.Encoding.Unicode.GetBytes(dayName);
-                                        string realName = System.Text.Encoding.Unicode.GetString(nameBytes);
-                                        days.Add(realName);
+                                        days.Add(dayName);
 
                                     }
 
@@ -515,11 +510,7 @@ namespace PelleVex
                                     this.dateTimePicker2.Value = Convert.ToDateTime(time);
 
 
-                                    byte[] nBytes = System.Text.Encoding.Unicode.GetBytes(taskTrigger.Replace(",", " "));
-                                    string realString = System.Text.Encoding.Unicode.GetString(nBytes);
-
-
-                                    string triggerTest = realString.ToString();
+                                    string triggerTest = taskTrigger.Replace(",", " ");
 
 
 
@@ -1103,10 +1094,8 @@ namespace PelleVex
                     date = date.Replace('/', '-');
 
 
-                    TriggerCollection triggers = td.Triggers;
-
                     // A TimeTrigger fires once, at StartBoundary.
-                    triggers.Add(new TimeTrigger
+                    td.Triggers.Add(new TimeTrigger
                     {
                         StartBoundary = Convert.ToDateTime(date + " " + time),
 
@@ -1156,7 +1145,7 @@ namespace PelleVex
                     DailyTrigger dt = new DailyTrigger();
                     // Only the time of day comes from the form. The date part is today, so the
                     // schedule starts from today at that time.
-                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString());
+                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
                     dt.DaysInterval = 1;
 
                     td.Triggers.Add(dt);
@@ -1218,7 +1207,7 @@ namespace PelleVex
                     // Only the time of day comes from the form; the date part is today. The day 1
                     // passed to the constructor is always replaced by the DaysOfMonth assignment
                     // below.
-                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString());
+                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
 
                     // Days are collected in ascending order. Example: with 1, 15 and Last checked,
                     // DaysOfMonth is [1, 15] and RunOnLastDayOfMonth is true. With Last alone,
@@ -1268,9 +1257,7 @@ namespace PelleVex
                     }
 
 
-                    int[] arrayFromList = myDaysCheckBoxList.ToArray();
-
-                    dt.DaysOfMonth = arrayFromList;
+                    dt.DaysOfMonth = myDaysCheckBoxList.ToArray();
                     dt.MonthsOfYear = MonthsOfTheYear.AllMonths;
 
                     td.Triggers.Add(dt);
@@ -1333,7 +1320,7 @@ namespace PelleVex
                     // passed to the constructor is overwritten by whichever branch matches. When
                     // no branch matches, the method returns before registering, so that default
                     // never reaches the scheduler.
-                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString());
+                    dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
                     dt.WeeksInterval = 1;
 
                     string whereToSave = "";
@@ -1592,7 +1579,7 @@ namespace PelleVex
             {
                 try
                 {
-                    textBox_Pass.PasswordChar = Convert.ToChar("*");
+                    textBox_Pass.PasswordChar = '*';
                 }
                 catch { }
             }
@@ -1614,7 +1601,7 @@ namespace PelleVex
             {
                 try
                 {
-                    textBox_Pass.PasswordChar = Convert.ToChar("*");
+                    textBox_Pass.PasswordChar = '*';
                 }
                 catch { }
             }
@@ -1666,7 +1653,7 @@ namespace PelleVex
             }
             catch (Exception er)
             {
-                GlobalVariables.ShowAndWriteToLogErrorMsg("frmEditSchedule_FormClosed: " + er.Message.ToString());
+                GlobalVariables.ShowAndWriteToLogErrorMsg("frmEditSchedule_FormClosed: " + er.Message);
             }
         }
 

@@ -427,7 +427,6 @@ namespace PelleVex
                 // gives "D:\", and the free space of that whole volume is reported.
                 string driveLetter = Path.GetPathRoot(file.FullName);
                 DriveInfo drive = new DriveInfo(driveLetter);
-                string platz = FormatBytes(drive.AvailableFreeSpace);
 
                 long vmSize = 0;
                 long platz1 = drive.AvailableFreeSpace;

@@ -60,7 +60,7 @@ namespace PelleVex
                     // The start time is today's date joined to the time text and parsed with the
                     // current culture's rules, so the time string must use a format
                     // Convert.ToDateTime accepts or the call throws and lands in the catch below.
-                    trigger.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString());
+                    trigger.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
                     trigger.WeeksInterval = 1;
 
                     string daysSelected = "";
@@ -672,7 +672,7 @@ namespace PelleVex
             }
             catch (Exception ex)
             {
-                GlobalVariables.ShowAndWriteToLogErrorMsg("button_Save_Click " + ex.Message.ToString());
+                GlobalVariables.ShowAndWriteToLogErrorMsg("button_Save_Click " + ex.Message);
             }
         }
 

@@ -205,7 +205,6 @@ namespace PelleVex
 				tp.SetToolTip(this.textBox_Pass, "Credentials will not be saved in the configuration file");
 
 				KeyPreview = true;
-				Size frmSize = this.Size;
 
 				dateTimePicker2.Format = DateTimePickerFormat.Time;
 				dateTimePicker2.ShowUpDown = true;
@@ -390,7 +389,7 @@ namespace PelleVex
 			}
 			catch (Exception ex)
 			{
-				GlobalVariables.ShowAndWriteToLogErrorMsg("UpdateSettings " + ex.Message.ToString());
+				GlobalVariables.ShowAndWriteToLogErrorMsg("UpdateSettings " + ex.Message);
 			}
 		}
 
@@ -406,7 +405,7 @@ namespace PelleVex
 			}
 			catch (Exception ex)
 			{
-				GlobalVariables.ShowAndWriteToLogErrorMsg("Form2_VisibleChanged " + ex.Message.ToString());
+				GlobalVariables.ShowAndWriteToLogErrorMsg("Form2_VisibleChanged " + ex.Message);
 			}
 		}
 
@@ -423,7 +422,7 @@ namespace PelleVex
 			}
 			catch (Exception ex)
 			{
-				GlobalVariables.ShowAndWriteToLogErrorMsg("Form2_FormClosed " + ex.Message.ToString());
+				GlobalVariables.ShowAndWriteToLogErrorMsg("Form2_FormClosed " + ex.Message);
 			}
 		}
 
@@ -504,7 +503,7 @@ namespace PelleVex
 					// The first run is today at the chosen time. If that time has already passed
 					// today, the first run falls on the next day, because DaysInterval 1 repeats
 					// every day from the start boundary.
-					td.Triggers.Add(new DailyTrigger { StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString()), DaysInterval = 1 });
+					td.Triggers.Add(new DailyTrigger { StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time), DaysInterval = 1 });
 					// Arguments are "backup daily" plus the profile ID, so the running executable
 					// can tell which profile and schedule kind started it.
 					td.Actions.Add(new ExecAction(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\PelleVex.exe", "backup daily " + ID, Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
@@ -548,7 +547,7 @@ namespace PelleVex
 					MonthlyTrigger trigger = new MonthlyTrigger(1, MonthsOfTheYear.AllMonths);
 					// The start boundary is today's date plus the chosen time, so runs begin from
 					// today onward on the selected days of each month.
-					trigger.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time.ToString());
+					trigger.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
 
 					//https://stackoverflow.com/questions/43547169/setting-monthly-dates-using-c-sharp-task-scheduler
 					List<int> selectedDays = new List<int>();
@@ -698,8 +697,7 @@ namespace PelleVex
 						MessageBox.Show("Please choose at least one day", "Pelberia HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						return;
 					}
-					int[] selectedDaysArray = selectedDays.ToArray();
-					trigger.DaysOfMonth = selectedDaysArray;
+					trigger.DaysOfMonth = selectedDays.ToArray();
 					// All twelve months are set again here, matching the constructor argument, so
 					// the selected days apply every month.
 					trigger.MonthsOfYear = MonthsOfTheYear.AllMonths;

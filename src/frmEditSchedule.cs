@@ -1623,9 +1623,9 @@ namespace PelleVex
         {
             try
             {
-                // 27 is the Escape character. The designer also sets CancelButton to
-                // button_Cancel, so Escape closes the form through that button as well.
-                if (e.KeyChar == 27)
+                // The designer also sets CancelButton to button_Cancel, so Escape closes the form
+                // through that button as well.
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     this.Close();
                 }

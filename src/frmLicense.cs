@@ -230,7 +230,7 @@ namespace PelleVex
         {
             try
             {
-                if (e.KeyChar == 27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     this.Close();
                 }

@@ -712,8 +712,8 @@ namespace PelleVex
 
             try
             {
-                // 27 is the Escape character, so this covers the same key as the KeyDown handler.
-                if (e.KeyChar == 27)
+                // This covers the same key as the KeyDown handler.
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     Close();
                 }

@@ -79,27 +79,27 @@ namespace PelleVex
                 // with its designer text. The message below appears only for a blank answer.
                 using Stream stream = Client.OpenRead(GlobalVariables.UpdateServer + "/PelleVex/versionApplication.txt");
 
-                StreamReader Render = new StreamReader(stream);
+                StreamReader reader = new StreamReader(stream);
 
-                string ResponseVersion = Render.ReadToEnd();
+                string ResponseVersion = reader.ReadToEnd();
 
-                Render.Close();
+                reader.Close();
 
                 stream.Close();
 
-                Render.Dispose();
+                reader.Dispose();
 
                 Client.Dispose();
 
                 ResponseVersion = ResponseVersion.Trim();
 
-                bool ress = double.TryParse(ResponseVersion, out double d);
+                bool isNumeric = double.TryParse(ResponseVersion, out double d);
 
 
                 // Accepted only when numeric and at most 10 characters. Both sides compare as
                 // doubles, so 120 beats 119. A non-numeric local version throws and leaves the
                 // button text unchanged.
-                if (ResponseVersion.Length <= 10 && !string.IsNullOrEmpty(ResponseVersion) && ress)
+                if (ResponseVersion.Length <= 10 && !string.IsNullOrEmpty(ResponseVersion) && isNumeric)
                 {
                     label_Latest_Version.Text = "Latest Version : " + ResponseVersion;
 
@@ -253,9 +253,9 @@ namespace PelleVex
 
         /// <summary>
         /// Hides C, renders the form to a bitmap and crops C's rectangle as its BackgroundImage.
-        /// DrawToBitmap includes the title bar and border, so a and b shift client coordinates. For
-        /// example, with an 8-pixel border and a 31-pixel title bar, a control at (27, 61) is cut
-        /// from (35, 92). Failures are logged.
+        /// DrawToBitmap includes the title bar and border, so titleHeight and deltaX shift client
+        /// coordinates. For example, with an 8-pixel border and a 31-pixel title bar, a control at
+        /// (27, 61) is cut from (35, 92). Failures are logged.
         /// </summary>
         private void TransparetBackground(Control C)
         {
@@ -265,13 +265,13 @@ namespace PelleVex
                 C.Refresh();
                 Application.DoEvents();
                 Rectangle Rect1 = this.RectangleToScreen(this.ClientRectangle);
-                int a = Rect1.Top - this.Top;
-                int b = Rect1.Left - this.Left;
+                int titleHeight = Rect1.Top - this.Top;
+                int deltaX = Rect1.Left - this.Left;
                 Bitmap bmp1 = new Bitmap(this.Width, this.Height);
                 this.DrawToBitmap(bmp1, new Rectangle(0, 0, this.Width, this.Height));
-                using Bitmap QQ = new Bitmap(bmp1);
+                using Bitmap bmp = new Bitmap(bmp1);
                 bmp1.Dispose();
-                bmp1 = QQ.Clone(new Rectangle(C.Location.X + b, C.Location.Y + a, C.Width, C.Height), QQ.PixelFormat);
+                bmp1 = bmp.Clone(new Rectangle(C.Location.X + deltaX, C.Location.Y + titleHeight, C.Width, C.Height), bmp.PixelFormat);
                 C.BackgroundImage = bmp1;
                 C.Visible = true;
             }

@@ -1323,61 +1323,61 @@ namespace PelleVex
                     dt.StartBoundary = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + time);
                     dt.WeeksInterval = 1;
 
-                    string whereToSave = "";
+                    string daysSelected = "";
 
-                    int howManyTimes = 0;
+                    int daysCount = 0;
 
                     // The blocks below cover every selection of one or two days exactly once. Each
                     // pair is handled in the block of its earlier day in Monday-to-Saturday order,
                     // Sunday is paired inside that block, and Sunday alone is handled last. At
-                    // most one branch can therefore match, so whereToSave never holds two
+                    // most one branch can therefore match, so daysSelected never holds two
                     // fragments. Example: Tuesday and Friday checked match only the third Tuesday
-                    // branch, giving howManyTimes 2 and "TUESDAY FRIDAY". Three or more checked
+                    // branch, giving daysCount 2 and "TUESDAY FRIDAY". Three or more checked
                     // days match no branch.
                     if (checkBox_Monday.Checked)
                     {
                         if (checkBox_Monday.Checked && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday;
-                            whereToSave += "MONDAY TUESDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY TUESDAY";
+                            daysCount += 2;
 
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday;
-                            whereToSave += "MONDAY WEDNESDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY WEDNESDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Thursday;
-                            whereToSave += "MONDAY THURSDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY THURSDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Friday;
-                            whereToSave += "MONDAY FRIDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY FRIDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Saturday;
-                            whereToSave += "MONDAY SATURDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY SATURDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Sunday;
-                            whereToSave += "MONDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "MONDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Monday;
-                            whereToSave += "MONDAY";
-                            howManyTimes += 1;
+                            daysSelected += "MONDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Tuesday.Checked)
@@ -1386,38 +1386,38 @@ namespace PelleVex
                         if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday;
-                            whereToSave += "TUESDAY WEDNESDAY";
-                            howManyTimes += 2;
+                            daysSelected += "TUESDAY WEDNESDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Thursday;
-                            whereToSave += "TUESDAY THURSDAY";
-                            howManyTimes += 2;
+                            daysSelected += "TUESDAY THURSDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Friday;
-                            whereToSave += "TUESDAY FRIDAY";
-                            howManyTimes += 2;
+                            daysSelected += "TUESDAY FRIDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Saturday;
-                            whereToSave += "TUESDAY SATURDAY";
-                            howManyTimes += 2;
+                            daysSelected += "TUESDAY SATURDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Sunday;
-                            whereToSave += "TUESDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "TUESDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Tuesday;
-                            whereToSave += "TUESDAY";
-                            howManyTimes += 1;
+                            daysSelected += "TUESDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Wednesday.Checked)
@@ -1426,32 +1426,32 @@ namespace PelleVex
                         if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday;
-                            whereToSave += "WEDNESDAY THURSDAY";
-                            howManyTimes += 2;
+                            daysSelected += "WEDNESDAY THURSDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Friday;
-                            whereToSave += "WEDNESDAY FRIDAY";
-                            howManyTimes += 2;
+                            daysSelected += "WEDNESDAY FRIDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Saturday;
-                            whereToSave += "WEDNESDAY SATURDAY";
-                            howManyTimes += 2;
+                            daysSelected += "WEDNESDAY SATURDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Sunday;
-                            whereToSave += "WEDNESDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "WEDNESDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Wednesday;
-                            whereToSave += "WEDNESDAY";
-                            howManyTimes += 1;
+                            daysSelected += "WEDNESDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Thursday.Checked)
@@ -1459,26 +1459,26 @@ namespace PelleVex
                         if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday;
-                            whereToSave += "THURSDAY FRIDAY";
-                            howManyTimes += 2;
+                            daysSelected += "THURSDAY FRIDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Saturday;
-                            whereToSave += "THURSDAY SATURDAY";
-                            howManyTimes += 2;
+                            daysSelected += "THURSDAY SATURDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Sunday;
-                            whereToSave += "THURSDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "THURSDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Thursday;
-                            whereToSave += "THURSDAY";
-                            howManyTimes += 1;
+                            daysSelected += "THURSDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Friday.Checked)
@@ -1486,20 +1486,20 @@ namespace PelleVex
                         if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Friday | DaysOfTheWeek.Saturday;
-                            whereToSave += "FRIDAY SATURDAY";
-                            howManyTimes += 2;
+                            daysSelected += "FRIDAY SATURDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Friday | DaysOfTheWeek.Sunday;
-                            whereToSave += "FRIDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "FRIDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Friday;
-                            whereToSave += "FRIDAY";
-                            howManyTimes += 1;
+                            daysSelected += "FRIDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Saturday.Checked)
@@ -1507,21 +1507,21 @@ namespace PelleVex
                         if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Saturday | DaysOfTheWeek.Sunday;
-                            whereToSave += "SATURDAY SUNDAY";
-                            howManyTimes += 2;
+                            daysSelected += "SATURDAY SUNDAY";
+                            daysCount += 2;
                         }
                         else if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked && checkBox_Sunday.Checked == false)
                         {
                             dt.DaysOfWeek = DaysOfTheWeek.Saturday;
-                            whereToSave += "SATURDAY";
-                            howManyTimes += 1;
+                            daysSelected += "SATURDAY";
+                            daysCount += 1;
                         }
                     }
                     if (checkBox_Monday.Checked == false && checkBox_Tuesday.Checked == false && checkBox_Wednesday.Checked == false && checkBox_Thursday.Checked == false && checkBox_Friday.Checked == false && checkBox_Saturday.Checked == false && checkBox_Sunday.Checked)
                     {
                         dt.DaysOfWeek = DaysOfTheWeek.Sunday;
-                        whereToSave += "SUNDAY";
-                        howManyTimes += 1;
+                        daysSelected += "SUNDAY";
+                        daysCount += 1;
                     }
 
 
@@ -1529,7 +1529,7 @@ namespace PelleVex
                     // Zero here means that either no day or three or more days were checked.
                     // Returning inside the using skips registration and skips the readyToDelete =
                     // true below.
-                    if (howManyTimes == 0)
+                    if (daysCount == 0)
                     {
                         MessageBox.Show("Please choose up to 2 days", $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -1550,8 +1550,8 @@ namespace PelleVex
 
                     ts.RootFolder.RegisterTaskDefinition($@"{GlobalVariables.companyName}HyperVBackup {vmName} WEEKLY {name}", td, TaskCreation.Create, username, password, TaskLogonType.InteractiveTokenOrPassword, null);
 
-                    // whereToSave is used only to list the chosen days in this message.
-                    MessageBox.Show("Changes saved successfully !" + Environment.NewLine + "Days: " + whereToSave, $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // daysSelected is used only to list the chosen days in this message.
+                    MessageBox.Show("Changes saved successfully !" + Environment.NewLine + "Days: " + daysSelected, $"{GlobalVariables.companyName} HyperV Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 readyToDelete = true;
             }

@@ -65,7 +65,7 @@ namespace PelleVex
 
                     string daysSelected = "";
 
-                    int onlyOneDay = 0;
+                    int daysCount = 0;
 
                     // Monday
                     if (checkBox_Monday.Checked)
@@ -79,7 +79,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday;
                             daysSelected = "MONDAY TUESDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -87,7 +87,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Wednesday;
                             daysSelected = "MONDAY WEDNESDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -95,7 +95,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Thursday;
                             daysSelected = "MONDAY THURSDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && checkBox_Friday.Checked &&
@@ -103,7 +103,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Friday;
                             daysSelected = "MONDAY FRIDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -111,7 +111,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Saturday;
                             daysSelected = "MONDAY SATURDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -119,7 +119,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Sunday;
                             daysSelected = "MONDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -129,7 +129,7 @@ namespace PelleVex
                             // has been ruled out.
                             trigger.DaysOfWeek = DaysOfTheWeek.Monday;
                             daysSelected = "MONDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -142,7 +142,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday;
                             daysSelected = "TUESDAY WEDNESDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -150,7 +150,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Thursday;
                             daysSelected = "TUESDAY THURSDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && checkBox_Friday.Checked &&
@@ -158,7 +158,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Friday;
                             daysSelected = "TUESDAY FRIDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -166,7 +166,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Saturday;
                             daysSelected = "TUESDAY SATURDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked &&
@@ -174,7 +174,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday | DaysOfTheWeek.Sunday;
                             daysSelected = "TUESDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -182,7 +182,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Tuesday;
                             daysSelected = "TUESDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -195,7 +195,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday;
                             daysSelected = "WEDNESDAY THURSDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && checkBox_Friday.Checked &&
@@ -203,7 +203,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Friday;
                             daysSelected = "WEDNESDAY FRIDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -211,7 +211,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Saturday;
                             daysSelected = "WEDNESDAY SATURDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -219,7 +219,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Wednesday | DaysOfTheWeek.Sunday;
                             daysSelected = "WEDNESDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             checkBox_Wednesday.Checked && !checkBox_Thursday.Checked &&
@@ -227,7 +227,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Wednesday;
                             daysSelected = "WEDNESDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -240,7 +240,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday;
                             daysSelected = "THURSDAY FRIDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -248,7 +248,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Saturday;
                             daysSelected = "THURSDAY SATURDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -256,7 +256,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Thursday | DaysOfTheWeek.Sunday;
                             daysSelected = "THURSDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -264,7 +264,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Thursday;
                             daysSelected = "THURSDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -277,7 +277,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Friday | DaysOfTheWeek.Saturday;
                             daysSelected = "FRIDAY SATURDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && checkBox_Friday.Checked &&
@@ -285,7 +285,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Friday | DaysOfTheWeek.Sunday;
                             daysSelected = "FRIDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && checkBox_Friday.Checked &&
@@ -293,7 +293,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Friday;
                             daysSelected = "FRIDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -306,7 +306,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Saturday | DaysOfTheWeek.Sunday;
                             daysSelected = "SATURDAY SUNDAY";
-                            onlyOneDay = 2;
+                            daysCount = 2;
                         }
                         else if ((!checkBox_Monday.Checked && !checkBox_Tuesday.Checked &&
                             !checkBox_Wednesday.Checked && !checkBox_Thursday.Checked && !checkBox_Friday.Checked &&
@@ -314,7 +314,7 @@ namespace PelleVex
                         {
                             trigger.DaysOfWeek = DaysOfTheWeek.Saturday;
                             daysSelected = "SATURDAY";
-                            onlyOneDay = 1;
+                            daysCount = 1;
                         }
                     }
 
@@ -325,13 +325,13 @@ namespace PelleVex
                     {
                         trigger.DaysOfWeek = DaysOfTheWeek.Sunday;
                         daysSelected = "SUNDAY";
-                        onlyOneDay = 1;
+                        daysCount = 1;
                     }
 
-                    // onlyOneDay stays 0 whenever no day, or three or more days, are ticked,
+                    // daysCount stays 0 whenever no day, or three or more days, are ticked,
                     // because every branch above demands an exact pattern over all seven boxes; in
                     // that case no task is registered.
-                    if (onlyOneDay == 0)
+                    if (daysCount == 0)
                     {
                         MessageBox.Show("Please choose up to 2 days", "Pelberia HyperV Backup",
                                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
